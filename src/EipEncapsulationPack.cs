@@ -1,0 +1,7 @@
+namespace NorlaTro
+{
+    public class EipEncapsulationPack
+    {
+        public ConfigureData mConfigureData = new ConfigureData();
+    }
+}

@@ -1,0 +1,7 @@
+namespace NorlaTro
+{
+    public class TcpSocketHoster
+    {
+        public EipEncapsulationPack tcpEipEncapsulationPack = new EipEncapsulationPack();
+    }
+}
