@@ -21,7 +21,7 @@ namespace NorlaTro
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.btLoad = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btSave = new System.Windows.Forms.Button();
             this.lbAddressType = new System.Windows.Forms.Label();
             this.cbAddressType = new System.Windows.Forms.ComboBox();
             this.lbIP = new System.Windows.Forms.Label();
@@ -47,7 +47,7 @@ namespace NorlaTro
             this.cbParity = new System.Windows.Forms.ComboBox();
             this.lbStopBits = new System.Windows.Forms.Label();
             this.cbStopBits = new System.Windows.Forms.ComboBox();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.chkModbusEnable = new System.Windows.Forms.CheckBox();
             this.dgvTCPSVRIP = new System.Windows.Forms.DataGridView();
             this.colServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colIP3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -255,7 +255,7 @@ namespace NorlaTro
             this.tabPage2.Controls.Add(this.cbParity);
             this.tabPage2.Controls.Add(this.lbStopBits);
             this.tabPage2.Controls.Add(this.cbStopBits);
-            this.tabPage2.Controls.Add(this.checkBox1);
+            this.tabPage2.Controls.Add(this.chkModbusEnable);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
@@ -351,14 +351,14 @@ namespace NorlaTro
             this.cbStopBits.Size = new System.Drawing.Size(121, 21);
             this.cbStopBits.TabIndex = 7;
             // 
-            // checkBox1
+            // chkModbusEnable
             // 
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new System.Drawing.Point(136, 144);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.TabIndex = 8;
-            this.checkBox1.Text = "Modbus Enable";
-            this.checkBox1.UseVisualStyleBackColor = true;
+            this.chkModbusEnable.AutoSize = true;
+            this.chkModbusEnable.Location = new System.Drawing.Point(136, 144);
+            this.chkModbusEnable.Name = "chkModbusEnable";
+            this.chkModbusEnable.TabIndex = 8;
+            this.chkModbusEnable.Text = "Modbus Enable";
+            this.chkModbusEnable.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
@@ -556,22 +556,22 @@ namespace NorlaTro
             this.btLoad.UseVisualStyleBackColor = true;
             this.btLoad.Click += new System.EventHandler(this.btLoad_Click);
             // 
-            // button1
+            // btSave
             // 
-            this.button1.Location = new System.Drawing.Point(465, 284);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Save";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btSave.Location = new System.Drawing.Point(465, 284);
+            this.btSave.Name = "btSave";
+            this.btSave.Size = new System.Drawing.Size(75, 23);
+            this.btSave.TabIndex = 2;
+            this.btSave.Text = "Save";
+            this.btSave.UseVisualStyleBackColor = true;
+            this.btSave.Click += new System.EventHandler(this.btSave_Click);
             // 
             // Configure
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(552, 319);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btSave);
             this.Controls.Add(this.btLoad);
             this.Controls.Add(this.tabControl1);
             this.Name = "Configure";
@@ -622,7 +622,7 @@ namespace NorlaTro
         private System.Windows.Forms.ComboBox cbParity;
         private System.Windows.Forms.Label lbStopBits;
         private System.Windows.Forms.ComboBox cbStopBits;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox chkModbusEnable;
         private System.Windows.Forms.DataGridView dgvTCPSVRIP;
         private System.Windows.Forms.DataGridViewTextBoxColumn colServer;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIP3;
@@ -644,6 +644,6 @@ namespace NorlaTro
         private System.Windows.Forms.DataGridViewTextBoxColumn colStartAddress;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCount;
         private System.Windows.Forms.Button btLoad;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btSave;
     }
 }

@@ -660,11 +660,11 @@ namespace NorlaTro
             // display Modbus Enable value
             if (sections["COM Port"]["Modbus Enable"] == "True")
             {
-                checkBox1.Checked = true;
+                chkModbusEnable.Checked = true;
             }
             else if (sections["COM Port"]["Modbus Enable"] == "False")
             {
-                checkBox1.Checked = false;
+                chkModbusEnable.Checked = false;
             }
 
             // display TCP Server IP values
@@ -768,7 +768,7 @@ namespace NorlaTro
             }
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void btSave_Click(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
@@ -801,7 +801,7 @@ namespace NorlaTro
             lines.Add("Data Bits (bit): " + cbDataBits.Text);
             lines.Add("Parity (bit): " + cbParity.Text);
             lines.Add("Stop Bits (bit): " + cbStopBits.Text);
-            lines.Add("Modbus Enable: " + checkBox1.Checked.ToString());
+            lines.Add("Modbus Enable: " + chkModbusEnable.Checked.ToString());
 
             lines.Add("========== TCP Server IPs ===========");
             for (int i = 0; i < TCP_SVR_NUM; i++)

@@ -141,7 +141,7 @@ namespace NorlaTro.Tests
             Assert.Equal("255.255.255.0", Address("tbMask"));
             Assert.Equal("192.0.2.254", Address("tbGW"));
             Assert.Equal(new[] { "9600", "8", "Even", "1" }, new[] { "cbBaudRate", "cbDataBits", "cbParity", "cbStopBits" }.Select(name => Find(name).Text));
-            Assert.True(((CheckBox)Find("checkBox1")).Checked);
+            Assert.True(((CheckBox)Find("chkModbusEnable")).Checked);
             Assert.Equal(new[] { "402", "5", "100" }, new[] { "tbTotalInput", "tbTotalOutput", "tbCommandInterval" }.Select(name => Find(name).Text));
 
             DataGridView servers = (DataGridView)Find("dgvTCPSVRIP");
