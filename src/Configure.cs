@@ -623,27 +623,27 @@ namespace NorlaTro
             }
 
             // display IP ADDRESS value
-            string[] dummy = sections["Network"]["IP Address"].Split(new char[] { '.' });
+            string[] ipParts = sections["Network"]["IP Address"].Split(new char[] { '.' });
             // The leftmost part goes to the box numbered 3, down to the rightmost in box
             // 0. The mask and gateway boxes follow the same order.
-            tbIP3.Text = dummy[0].Trim();
-            tbIP2.Text = dummy[1].Trim();
-            tbIP1.Text = dummy[2].Trim();
-            tbIP0.Text = dummy[3].Trim();
+            tbIP3.Text = ipParts[0].Trim();
+            tbIP2.Text = ipParts[1].Trim();
+            tbIP1.Text = ipParts[2].Trim();
+            tbIP0.Text = ipParts[3].Trim();
 
             // display Subnet Mask value
-            dummy = sections["Network"]["Subnet Mask"].Split(new char[] { '.' });
-            tbMask3.Text = dummy[0].Trim();
-            tbMask2.Text = dummy[1].Trim();
-            tbMask1.Text = dummy[2].Trim();
-            tbMask0.Text = dummy[3].Trim();
+            ipParts = sections["Network"]["Subnet Mask"].Split(new char[] { '.' });
+            tbMask3.Text = ipParts[0].Trim();
+            tbMask2.Text = ipParts[1].Trim();
+            tbMask1.Text = ipParts[2].Trim();
+            tbMask0.Text = ipParts[3].Trim();
 
             // display Gateway value
-            dummy = sections["Network"]["Gateway"].Split(new char[] { '.' });
-            tbGW3.Text = dummy[0].Trim();
-            tbGW2.Text = dummy[1].Trim();
-            tbGW1.Text = dummy[2].Trim();
-            tbGW0.Text = dummy[3].Trim();
+            ipParts = sections["Network"]["Gateway"].Split(new char[] { '.' });
+            tbGW3.Text = ipParts[0].Trim();
+            tbGW2.Text = ipParts[1].Trim();
+            tbGW1.Text = ipParts[2].Trim();
+            tbGW0.Text = ipParts[3].Trim();
 
             // display BAUD RATE value
             cbBaudRate.SelectedItem = sections["COM Port"]["Baud Rate (bps)"];
@@ -670,14 +670,14 @@ namespace NorlaTro
             // display TCP Server IP values
             for (int i = 0; i < TCP_SVR_NUM; i++)
             {
-                dummy = sections["TCP Server IPs"]["Server " + i.ToString()].Split(new char[] { '.' });
+                ipParts = sections["TCP Server IPs"]["Server " + i.ToString()].Split(new char[] { '.' });
                 // Column 0 of each row is not written; cells 1 to 4 take the four parts
                 // from left to right. Row i serves Server i, so the grid needs at least
                 // TCP_SVR_NUM rows.
-                dgvTCPSVRIP.Rows[i].Cells[1].Value = dummy[0].Trim();
-                dgvTCPSVRIP.Rows[i].Cells[2].Value = dummy[1].Trim();
-                dgvTCPSVRIP.Rows[i].Cells[3].Value = dummy[2].Trim();
-                dgvTCPSVRIP.Rows[i].Cells[4].Value = dummy[3].Trim();
+                dgvTCPSVRIP.Rows[i].Cells[1].Value = ipParts[0].Trim();
+                dgvTCPSVRIP.Rows[i].Cells[2].Value = ipParts[1].Trim();
+                dgvTCPSVRIP.Rows[i].Cells[3].Value = ipParts[2].Trim();
+                dgvTCPSVRIP.Rows[i].Cells[4].Value = ipParts[3].Trim();
             }
 
             tbTotalInput.Text = sections["Modbus"]["Total Input (byte)"];
