@@ -9,8 +9,7 @@ namespace NorlaTro
             // included; nothing is processed when len is not above beginIdx.
             for (int i=beginIdx;i<len;i++)
             {
-                byte dat = datas[i];
-                reg_crc ^= dat;
+                reg_crc ^= datas[i];
                 for(int j=0;j<8;j++)
                 {
                     if ((reg_crc&1)==1)
